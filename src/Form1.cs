@@ -80,6 +80,7 @@ namespace MultiScript
             listBox1.SelectedIndexChanged += ListBox1_SelectedIndexChanged;
             listBox2.SelectedIndexChanged += ListBox2_SelectedIndexChanged;
             //Ensure pathes
+            Directory.CreateDirectory(@"C:\User Files\Temp");
             PopulateScriptComboBox();
         }
         
@@ -218,8 +219,8 @@ namespace MultiScript
                 if (Path.GetExtension(file).Equals(".dwg", StringComparison.OrdinalIgnoreCase) &&
                     !listBox1.Items.Contains(file))
                 {
-                    listBox1.Items.Add(file);
                     fileStatuses.Add(FileStatus.NotStarted);
+                    listBox1.Items.Add(file);
                 }
             }
             listBox2.Invalidate();
@@ -363,8 +364,8 @@ namespace MultiScript
                         if (Path.GetExtension(file).Equals(".dwg", StringComparison.OrdinalIgnoreCase) &&
                         !listBox1.Items.Contains(file))
                         {
-                            listBox1.Items.Add(file);
                             fileStatuses.Add(FileStatus.NotStarted);
+                            listBox1.Items.Add(file);
                         }
                     }
                     listBox1.Invalidate();
@@ -431,7 +432,7 @@ namespace MultiScript
             int timeoutSec = 60;
             try
             {
-                var form4 = Application.OpenForms.OfType<Form4>().FirstOrDefault();
+                var form4 = Application.OpenForms.OfType<Form4>().FirstOrDefault() ?? new Form4(this);
                 if (form4 != null && !string.IsNullOrWhiteSpace(form4.TimeoutText))
                     int.TryParse(form4.TimeoutText, out timeoutSec);
             }
@@ -456,7 +457,7 @@ namespace MultiScript
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.RedirectStandardError = true;
                 process.Start();
-                _ = WriteProcessLogAsync(process, logFile);
+                Task logTask = WriteProcessLogAsync(process, logFile);
 
                 await Task.Run(() => process.WaitForExit(timeoutSec * 1000));
 
@@ -474,6 +475,7 @@ namespace MultiScript
                     continue;
                 }
 
+                await logTask;
                 bool logReady = await WaitForLogReadyAsync(logFile, maxAttempts: 10, delayMs: 500);
 
                 string resultLine = "";
