@@ -68,6 +68,23 @@ namespace MultiScript.Tests
             return path;
         }
 
+        // Writes a script into the scripts folder and chooses it in the script list.
+        protected string ChooseScript(string name, string text)
+        {
+            string path = Path.Combine(@"C:\User Files\Scripts", name);
+            System.IO.File.WriteAllText(path, text);
+            form.PopulateScriptComboBox();
+            Scripts.SelectedItem = name;
+            return path;
+        }
+
+        // Saves the run's timeout through Options.
+        protected void SaveTimeout(string seconds) => Press("toolStripButton4", dialog =>
+        {
+            dialog.Controls.OfType<TextBox>().Single().Text = seconds;
+            Click(dialog, "OK");
+        });
+
         // Presses a toolbar button; each modal dialog that it opens, in turn, goes to the next answer.
         protected void Press(string button, params Action<Form>[] answers)
         {

@@ -15,7 +15,7 @@ namespace MultiScript.Tests
             System.IO.File.WriteAllText(Path.Combine(@"C:\User Files\Scripts", "plot.scr"), "PLOT");
             form.Left = 123;
             form.Top = 45;
-            ((Button)typeof(Form1).GetField("button1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+            Field<Button>("button1").PerformClick();
             Assert.False(form.Visible);
 
             form = Start();
@@ -91,10 +91,7 @@ namespace MultiScript.Tests
             Press("toolStripButton6", Ok);
             Assert.Equal(new[] { "Please select a .scr file from the list." }, messages);
 
-            string script = Path.Combine(@"C:\User Files\Scripts", "plot.scr");
-            System.IO.File.WriteAllText(script, "PLOT");
-            form.PopulateScriptComboBox();
-            Scripts.SelectedItem = "plot.scr";
+            string script = ChooseScript("plot.scr", "PLOT");
             string title = null, shown = null;
 
             Press("toolStripButton6", dialog =>
@@ -114,11 +111,7 @@ namespace MultiScript.Tests
         public void OptionsShowsSavedTimeoutWhenReopened()
         {
             string shown = null;
-            Press("toolStripButton4", dialog =>
-            {
-                dialog.Controls.OfType<TextBox>().Single().Text = "17";
-                Click(dialog, "OK");
-            });
+            SaveTimeout("17");
             Press("toolStripButton4", dialog =>
             {
                 shown = dialog.Controls.OfType<TextBox>().Single().Text;

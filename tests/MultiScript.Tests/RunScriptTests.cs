@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 
 namespace MultiScript.Tests
@@ -20,19 +19,12 @@ namespace MultiScript.Tests
             Process.Start("ln", $"-s \"{acad}/accoreconsole.exe\" \"{acad.Replace('/', '\\')}\\accoreconsole.exe\"").WaitForExit();
         }
 
-        void ChooseScript(string text)
-        {
-            System.IO.File.WriteAllText(Path.Combine(@"C:\User Files\Scripts", "job.scr"), text);
-            form.PopulateScriptComboBox();
-            Scripts.SelectedItem = "job.scr";
-        }
-
         [Fact]
         public void RunGivesEachDrawingItsResultAndStatus()
         {
             string good = File("good.dwg", "AC1032 drawing"), missing = Path.Combine(dir, "missing.dwg"), text = File("text.dwg", "not a drawing");
             Drop(good, missing, text);
-            ChooseScript("ZOOM E\nQSAVE");
+            ChooseScript("job.scr", "ZOOM E\nQSAVE");
 
             Press("toolStripButton3");
             WaitFor(() => Results.Items.Count == 3);
@@ -52,14 +44,10 @@ namespace MultiScript.Tests
         [Fact]
         public void RunKillsDrawingPastOptionsTimeout()
         {
-            Press("toolStripButton4", dialog =>
-            {
-                dialog.Controls.OfType<TextBox>().Single().Text = "5";
-                Click(dialog, "OK");
-            });
+            SaveTimeout("5");
             string good = File("good.dwg", "AC1032 drawing");
             Drop(good);
-            ChooseScript("DELAY 20000");
+            ChooseScript("job.scr", "DELAY 20000");
 
             Press("toolStripButton3");
             WaitFor(() => Results.Items.Count == 1);
@@ -71,7 +59,7 @@ namespace MultiScript.Tests
         [Fact]
         public void RunWithoutDrawingsOrScriptOnlySaysSo()
         {
-            ChooseScript("ZOOM E");
+            ChooseScript("job.scr", "ZOOM E");
             Press("toolStripButton3", Ok);
             Drop(File("good.dwg", "AC1032 drawing"));
             Scripts.SelectedItem = null;
