@@ -439,6 +439,7 @@ namespace MultiScript
             catch { }
             if (timeoutSec < 5) timeoutSec = 60;
 
+            toolStripButton2.Enabled = toolStripButton3.Enabled = toolStripButton8.Enabled = false;
             for (int i = 0; i < listBox1.Items.Count; i++)
             {
                 string dwgFullPath = listBox1.Items[i].ToString();
@@ -535,6 +536,7 @@ namespace MultiScript
                 SetFileStatusSafe(i, status);
                 listBox2.Items.Add(resultLine);
             }
+            toolStripButton2.Enabled = toolStripButton3.Enabled = toolStripButton8.Enabled = true;
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)

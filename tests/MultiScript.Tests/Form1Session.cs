@@ -29,6 +29,8 @@ namespace MultiScript.Tests
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
             Registry.CurrentUser.DeleteSubKeyTree(KeyPath, false);
+            // Mono's file dialog would reopen an earlier run's deleted folder, falling back to a missing ~/Desktop.
+            System.IO.File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             Application.ThreadException += Collect;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             form = Start();
@@ -85,7 +87,7 @@ namespace MultiScript.Tests
             Click(dialog, "OK");
         });
 
-        // Presses a toolbar button; each modal dialog that it opens, in turn, goes to the next answer.
+        // Presses a toolbar button unless disabled; each modal dialog that it opens, in turn, goes to the next answer.
         protected void Press(string button, params Action<Form>[] answers)
         {
             var queue = new Queue<Action<Form>>(answers);
@@ -100,7 +102,8 @@ namespace MultiScript.Tests
                     queue.Dequeue()(dialog);
                 };
                 timer.Start();
-                Field<ToolStripButton>(button).PerformClick();
+                ToolStripButton pressed = Field<ToolStripButton>(button);
+                if (pressed.Enabled) pressed.PerformClick(); // as on .NET; Mono's PerformClick ignores Enabled
             }
             Assert.Empty(queue);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MultiScript.Tests
@@ -42,7 +43,7 @@ namespace MultiScript.Tests
         }
 
         [Fact]
-        public void RunKillsDrawingPastOptionsTimeout()
+        public void RunKillsDrawingPastOptionsTimeoutAndKeepsListsWhileRunning()
         {
             SaveTimeout("5");
             string good = File("good.dwg", "AC1032 drawing");
@@ -50,10 +51,14 @@ namespace MultiScript.Tests
             ChooseScript("job.scr", "DELAY 20000");
 
             Press("toolStripButton3");
+            Drawings.SelectedIndex = 0;
+            foreach (string button in new[] { "toolStripButton3", "toolStripButton2", "toolStripButton8" })
+                Press(button);
             WaitFor(() => Results.Items.Count == 1);
 
             Assert.Equal(good + " execution time exceeded 5 sec", Results.Items[0]);
             Assert.Equal(new[] { "Error" }, Statuses());
+            Assert.True(Field<ToolStripButton>("toolStripButton8").Enabled);
         }
 
         [Fact]
